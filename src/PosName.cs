@@ -311,7 +311,7 @@ public class PosName : MonoBehaviour
                 if (C3 == 11)
                 {
 
-                    NameOne2.text = ("2' Keselow");
+                    NameOne2.text = ("2' Keselows");
 
                 }
 
