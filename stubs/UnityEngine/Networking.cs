@@ -13,7 +13,7 @@ namespace UnityEngine.Networking
         public bool isHttpError;
         public string error;
 
-        public UnityWebRequest(string url, DownloadHandler downloadHandler)
+        internal UnityWebRequest(string url, DownloadHandler downloadHandler)
         {
             this.url = url;
             this.downloadHandler = downloadHandler;

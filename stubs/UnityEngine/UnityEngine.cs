@@ -150,7 +150,7 @@ namespace UnityEngine
     {
         public readonly byte[] bytes;
 
-        public Texture(byte[] bytes)
+        internal Texture(byte[] bytes)
         {
             this.bytes = bytes;
         }
