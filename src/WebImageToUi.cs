@@ -28,18 +28,18 @@ public class WebImageToUi : MonoBehaviour
     IEnumerator GetTexture()
     {
 
-        UnityWebRequest www = UnityWebRequestTexture.GetTexture("http://www.banners.example//NascarUnofficial/1.jpg");
-        UnityWebRequest www2 = UnityWebRequestTexture.GetTexture("http://www.banners.example//NascarUnofficial/2.jpg");
-        UnityWebRequest www3 = UnityWebRequestTexture.GetTexture("http://www.banners.example//NascarUnofficial/3.jpg");
+        using UnityWebRequest www = UnityWebRequestTexture.GetTexture("http://www.banners.example//NascarUnofficial/1.jpg");
+        using UnityWebRequest www2 = UnityWebRequestTexture.GetTexture("http://www.banners.example//NascarUnofficial/2.jpg");
+        using UnityWebRequest www3 = UnityWebRequestTexture.GetTexture("http://www.banners.example//NascarUnofficial/3.jpg");
         yield return www.SendWebRequest();
         yield return www2.SendWebRequest();
         yield return www3.SendWebRequest();
-        // If the first download fails, no texture is stored at all.
-        if (www.isNetworkError || www.isHttpError)
+        // If any download fails, no texture is stored at all.
+        if (www.isNetworkError || www.isHttpError || www2.isNetworkError || www2.isHttpError || www3.isNetworkError || www3.isHttpError)
 
         {
 
-            Debug.Log(www.error);
+            Debug.Log(www.error ?? www2.error ?? www3.error);
 
         }
         else

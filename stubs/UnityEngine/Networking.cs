@@ -1,11 +1,12 @@
 // Stand-in for Unity's web requests, written from the calls in src/: not Unity's code. It does real
 // HTTP with HttpClient, whose default proxy follows the http_proxy setting.
+using System;
 using System.Net.Http;
 using System.Threading.Tasks;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         readonly string url;
         public readonly DownloadHandler downloadHandler;
@@ -17,6 +18,11 @@ namespace UnityEngine.Networking
         {
             this.url = url;
             this.downloadHandler = downloadHandler;
+        }
+
+        /// <summary>Nothing to release: each send frees its own HttpClient and response when it ends.</summary>
+        public void Dispose()
+        {
         }
 
         public AsyncOperation SendWebRequest()
